@@ -1,4 +1,5 @@
 using DAL.Workflow;
+using DAL.Workflow.ApplicationContext;
 using DAL.Workflow.Services;
 using Global.Globalization;
 using Microsoft.EntityFrameworkCore;
@@ -23,7 +24,9 @@ namespace BLL.Workflow.AppServices.AdministrativeRequests
 {
     public partial class OverTimeRequestAppService : WFCommonRequestFunctions, _IAppServices.AdministrativeRequests.IOverTimeRequestAppService, _IAppServices.ILogData, _IAppServices.ISendMailData
     {
-
+        public OverTimeRequestAppService(WorkflowContext uow) : base(uow)
+        {
+        }
 
         /// <summary>
         /// Returns one sorted page of overtime requests at dto.CurrentStage. The container must
