@@ -1,4 +1,3 @@
-using Models.Workflow.Common.Entities;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -31,16 +30,6 @@ namespace Models.Workflow.Common.Entities
     {
         public int Id { get; set; }
         public string UrlTransfer { get; set; }
-    }
-}
-
-namespace Models.Workflow.AdministrativeRequests.Entities
-{
-    public class AdminOverTimeRequest
-    {
-        public int Id { get; set; }
-        public int RequestId { get; set; }
-        public Request Request { get; set; }
     }
 }
 
