@@ -40,15 +40,16 @@ namespace BLL.Workflow.AppServices.AdministrativeRequests
             // Both date bounds are inclusive, so a request created exactly at FilterEndDate is
             // listed. A null ctlTypeRequest or a blank CreateUserName disables that filter. A name
             // matches either the exact CreateUserId or any part of CreateFullName. Requests with
-            // Complete equal to 404 are always left out.
-            var result = await _uow.Repository<AdminOverTimeRequest>().AsNoTracking()
+            // Complete equal to 404 are always left out. Sorting and paging run after filtering, so
+            // both apply only to matching rows.
+            return await _uow.Repository<AdminOverTimeRequest>().AsNoTracking()
                .Include(x => x.Request)
                .ThenInclude(x => x.Stage)
                .Include(x => x.Request)
                .ThenInclude(x => x.Container)
                .Where(x => x.Request.CurrentStage == dto.CurrentStage
                && x.Request.Complete != 404
-               && x.Request.ContainerId == (int)dto.ActionUrl
+               && x.Request.ContainerId == dto.ActionUrl
                && (dto.ctlTypeRequest == null || x.Request.ctlTypeRequest == dto.ctlTypeRequest)
                && x.Request.Container.UrlTransfer == dto.actionUrl
                && x.Request.CreateDate >= dto.FilterStartDate
@@ -70,9 +71,6 @@ namespace BLL.Workflow.AppServices.AdministrativeRequests
                    Description = x.Request.Description,
                })
                .PaginationWithSortingAsync(dto);
-
-            // Sorting and paging run after filtering, so both apply only to matching rows.
-            return result;
         }
 
 
